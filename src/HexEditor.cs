@@ -75,7 +75,11 @@ namespace EXBINEditor
 
         private void richTextBox1_SelectionChanged(object sender, EventArgs e)
         {
-            richTextBox1.SelectionStart = AlignSelection(richTextBox1.SelectionStart, lorPressed);
+            // Set only when it moves: Mono raises SelectionChanged again even for an unchanged value.
+            var aligned = AlignSelection(richTextBox1.SelectionStart, lorPressed);
+            if(aligned != richTextBox1.SelectionStart){
+                richTextBox1.SelectionStart = aligned;
+            }
         }
 
         /// <summary>

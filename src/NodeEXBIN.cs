@@ -55,15 +55,14 @@ namespace EXBINEditor
         public object Clone()
         {
             // MemberwiseClone shares the parent reference and the list, so the list is replaced
-            // with cloned children; the clones' parent fields still point at the original nodes.
+            // with cloned children, attached through AddChild so their parent is the new node.
             NodeEXBIN newNode = (NodeEXBIN)this.MemberwiseClone();
-            var newChildren = new List<NodeEXBIN>(this.children.Count);
+            newNode.children = new List<NodeEXBIN>(this.children.Count);
             foreach (var element in this.children)
             {
-                newChildren.Add((NodeEXBIN)element.Clone());
+                newNode.AddChild((NodeEXBIN)element.Clone());
             }
 
-            newNode.children = newChildren;
             return newNode;
         }
 
