@@ -38,15 +38,14 @@ namespace EXBINEditor
 
             // Check whether the filetype is expandable or not (size != -1)
             xbVersion = type;
-            int lvl1Size = (int)ParameterConverter.GetUInt(buffer, 0x8);
+            int secOffset = (int)ParameterConverter.GetUInt(buffer, 0x8);
             int unkOffset = (int)ParameterConverter.GetUInt(buffer, 0xC);
             // The 0x8 word is the length of the top-level data plus this header, and points at the
             // second header.
-            if (lvl1Size == -1)
+            if (secOffset == -1)
                 throw new Exception("The EXBIN file is not of the expandable variety.");
 
             // Verify the length of the file and the headers within the file.
-            int secOffset = lvl1Size;
             // The long cast keeps the sum from overflowing before the comparison against the file
             // length.
             if ((unkOffset != -1) || (secOffset < 0) || ((long)secOffset + HEADER_SIZE > buffer.Length))
@@ -63,7 +62,7 @@ namespace EXBINEditor
             if (maxStrLen < 0 || maxStrLen > buffer.Length || nodeCount <= 0)
                 throw new Exception("The file's header is invalid.");
             maxNameLen = maxStrLen;
-            int nodeSize = maxStrLen + HEADER_SIZE;
+            int nodeSize = maxStrLen + NodeEXBIN.BASE_NODE_SIZE;
 
             // Now we verify the lenth of the file one more time using the data we've collected.
             if ((long)secOffset + HEADER_SIZE + (long)nodeSize * nodeCount != buffer.Length)
@@ -77,10 +76,8 @@ namespace EXBINEditor
             for (int i = 0; i < nodeCount; i++)
             {
                 int nodeStart = secOffset + HEADER_SIZE + nodeSize * i;
-                NodeEXBIN nd = new NodeEXBIN(buffer.Skip(nodeStart).Take(nodeSize).ToArray());
-                int depth = (int)ParameterConverter.GetUShort(buffer, nodeStart + maxStrLen);
-                nodes[i] = nd;
-                depths[i] = depth;
+                nodes[i] = new NodeEXBIN(buffer.Skip(nodeStart).Take(nodeSize).ToArray());
+                depths[i] = ParameterConverter.GetUShort(buffer, nodeStart + maxStrLen);
             }
 
             // Now the nodes are being fit into place; first the hierarchy
