@@ -113,16 +113,16 @@ namespace EXBINEditor
             richTextBox1.Text = result.ToString();
         }
 
-        private static byte SetHighHexDigit(byte hexString, byte hexDigit)
+        private static byte SetHighHexDigit(byte value, byte hexDigit)
         {
             // Keeps the low nibble: 0x3C with digit 0xA gives 0xAC.
-            return (byte)((hexString & 0x0f) | (hexDigit << 4));
+            return (byte)((value & 0x0f) | (hexDigit << 4));
         }
 
-        private static byte SetLowHexDigit(byte hexString, byte hexDigit)
+        private static byte SetLowHexDigit(byte value, byte hexDigit)
         {
             // hexDigit must be 0 to 15. 0x3C with digit 0xA gives 0x3A.
-            return (byte)((hexString & 0xf0) | hexDigit);
+            return (byte)((value & 0xf0) | hexDigit);
         }
 
     }
